@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CyvaRen.Interface;
 using log4net;
 using System.Reflection;
-using CyvaRen.Utilities;
 
 namespace CyvaRen
 {

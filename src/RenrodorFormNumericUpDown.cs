@@ -11,7 +11,7 @@ namespace CyvaRen
     /// load, save and validate.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class RenrodorFormNumericUpDown : NumericUpDown, IRenrodorControlDataInterface
+    public class RenrodorFormNumericUpDown : NumericUpDown, IRenrodorControlDataInterface, IRenrodorControlInterface
     {
         public CheckState CheckState { get; set; }
 

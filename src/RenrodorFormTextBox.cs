@@ -11,7 +11,7 @@ namespace CyvaRen
     /// field rules.
     /// </summary>
     [ExcludeFromCodeCoverage]
-    public class RenrodorFormTextBox : TextBox, IRenrodorControlDataInterface
+    public class RenrodorFormTextBox : TextBox, IRenrodorControlDataInterface, IRenrodorControlInterface
     {
         public CheckState CheckState { get; set; }
 
