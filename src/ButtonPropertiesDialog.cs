@@ -125,7 +125,9 @@ namespace CyvaRen
             try
             {
                 // When reading the fields fails the dialog stays open so the user can correct
-                // them; the designer's OK DialogResult closes it otherwise.
+                // them; otherwise the logic has set the OK result and the dialog closes. The OK
+                // button has no designer DialogResult, because Mono closes a modal form as soon
+                // as that result is set, before this handler could keep it open.
                 if (dialogLogic__.GetDataControlsValue(this, ref buttonProperties__))
                 {
                     this.Close();
