@@ -80,7 +80,9 @@ namespace Renrodor.Connection.RenrodorRabbit
 					Port = int.Parse(GetProperty(RenrodorRabbitConnectionConfiguration.Port)),
 					UserName = GetProperty(RenrodorRabbitConnectionConfiguration.UserName),
 					Password = GetProperty(RenrodorRabbitConnectionConfiguration.Password),
-					Ssl = new SslOption(host, string.Empty, GetProperty(RenrodorRabbitConnectionConfiguration.SslEnabled) == "true")
+					Ssl = new SslOption(host, string.Empty, GetProperty(RenrodorRabbitConnectionConfiguration.SslEnabled) == "true"),
+					// A link the broker ends is reported through OnDisconnect, not recovered silently.
+					AutomaticRecoveryEnabled = false
 				};
 				IConnection connection = factory.CreateConnection();
 				lock (lock__)
