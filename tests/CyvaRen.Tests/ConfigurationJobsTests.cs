@@ -206,6 +206,39 @@ namespace CyvaRen.Tests
 			}
 		}
 
+		[Fact]
+		public void OkWithAnEmptyFieldKeepsTheButtonPropertiesDialogOpen()
+		{
+			using (ClientFolder folder = new ClientFolder())
+			{
+				Settings settings = folder.Load();
+				string statusAfterOk = null;
+				Timer timer = new Timer { Interval = 300 };
+				timer.Tick += (sender, e) =>
+				{
+					// The first tick presses OK on the empty button 5, the next reads the dialog and cancels it.
+					Form dialog = Application.OpenForms.OfType<ButtonPropertiesDialog>().FirstOrDefault();
+					if (dialog != null && statusAfterOk == null)
+					{
+						statusAfterOk = string.Empty;
+						((Button)dialog.Controls["buttonOK"]).PerformClick();
+					}
+					else if (dialog != null)
+					{
+						statusAfterOk = ((StatusStrip)dialog.Controls["statusStrip"]).Items["toolStripErrorLabel"].Text;
+						((Button)dialog.Controls["buttonCancel"]).PerformClick();
+					}
+				};
+				timer.Start();
+
+				DialogResult result = ButtonPropertiesDialog.DoModal("Button Properties", "CSTA", Controls.Form1Logic().GetButtonProperties(settings, 5), settings);
+				timer.Stop();
+
+				Assert.Equal("A required button attribute field is empty", statusAfterOk);
+				Assert.Equal(DialogResult.Cancel, result);
+			}
+		}
+
 		[Theory]
 		[InlineData("ACDCheckBox", "You have more than one ACD line configured")]
 		[InlineData("PrivateCheckBox", "You have more than one private line configured")]
