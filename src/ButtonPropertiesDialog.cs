@@ -55,9 +55,9 @@ namespace CyvaRen
         }
 
         /// <summary>
-        /// Returns the result recorded by SetDialogResult. Any exception, including a null
-        /// integrationType in ToUpper, is logged and yields the previous result__, which starts as
-        /// Cancel.
+        /// Returns the result recorded by SetDialogResult. Each call starts from Cancel, so a
+        /// dialog closed by its close box, or any exception, including a null integrationType in
+        /// ToUpper, which is logged, yields Cancel.
         /// </summary>
         public static DialogResult DoModal(
             string title,
@@ -65,6 +65,7 @@ namespace CyvaRen
             ButtonProperties buttonProperty,
             ISettingsInterface settings)
         {
+            result__ = DialogResult.Cancel;
             try
             {
                 integrationType__ = integrationType.ToUpper();
@@ -99,6 +100,8 @@ namespace CyvaRen
                 dialogLogic__.CreateButtonsList(settings);
 
                 dlg__.ShowDialog();
+                // A form shown modally is not disposed when it closes.
+                dlg__.Dispose();
             }
             catch (Exception e)
             {

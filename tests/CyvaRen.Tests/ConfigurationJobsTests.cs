@@ -213,29 +213,40 @@ namespace CyvaRen.Tests
 			{
 				Settings settings = folder.Load();
 				string statusAfterOk = null;
-				Timer timer = new Timer { Interval = 300 };
-				timer.Tick += (sender, e) =>
+
+				DialogResult result = Controls.ButtonDialog(settings, 5, dialog =>
 				{
 					// The first tick presses OK on the empty button 5, the next reads the dialog and cancels it.
-					Form dialog = Application.OpenForms.OfType<ButtonPropertiesDialog>().FirstOrDefault();
-					if (dialog != null && statusAfterOk == null)
+					if (statusAfterOk == null)
 					{
 						statusAfterOk = string.Empty;
 						((Button)dialog.Controls["buttonOK"]).PerformClick();
 					}
-					else if (dialog != null)
+					else
 					{
 						statusAfterOk = ((StatusStrip)dialog.Controls["statusStrip"]).Items["toolStripErrorLabel"].Text;
 						((Button)dialog.Controls["buttonCancel"]).PerformClick();
 					}
-				};
-				timer.Start();
-
-				DialogResult result = ButtonPropertiesDialog.DoModal("Button Properties", "CSTA", Controls.Form1Logic().GetButtonProperties(settings, 5), settings);
-				timer.Stop();
+				});
 
 				Assert.Equal("A required button attribute field is empty", statusAfterOk);
 				Assert.Equal(DialogResult.Cancel, result);
+			}
+		}
+
+		[Fact]
+		public void ClosingTheButtonPropertiesDialogAfterAnEarlierOkReturnsCancel()
+		{
+			using (ClientFolder folder = new ClientFolder())
+			{
+				Settings settings = folder.Load();
+
+				DialogResult first = Controls.ButtonDialog(settings, 1, dialog => ((Button)dialog.Controls["buttonOK"]).PerformClick());
+				// Close is what the dialog's close box does.
+				DialogResult second = Controls.ButtonDialog(settings, 1, dialog => dialog.Close());
+
+				Assert.Equal(DialogResult.OK, first);
+				Assert.Equal(DialogResult.Cancel, second);
 			}
 		}
 

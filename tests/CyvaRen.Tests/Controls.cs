@@ -58,6 +58,27 @@ namespace CyvaRen.Tests
 			};
 		}
 
+		/// <summary>
+		/// Runs the modal Button Properties dialog on a button as Form1.editButtonSettings does;
+		/// onDialog acts on the open dialog every 300 ms.
+		/// </summary>
+		public static DialogResult ButtonDialog(Settings settings, int btnId, System.Action<Form> onDialog)
+		{
+			Timer timer = new Timer { Interval = 300 };
+			timer.Tick += (sender, e) =>
+			{
+				Form dialog = Application.OpenForms.OfType<ButtonPropertiesDialog>().FirstOrDefault();
+				if (dialog != null)
+				{
+					onDialog(dialog);
+				}
+			};
+			timer.Start();
+			DialogResult result = ButtonPropertiesDialog.DoModal("Button Properties", "CSTA", Form1Logic().GetButtonProperties(settings, btnId), settings);
+			timer.Stop();
+			return result;
+		}
+
 		public static RenrodorListView ButtonPropertiesListView()
 		{
 			RenrodorListView listView = new RenrodorListView();
