@@ -44,9 +44,15 @@ namespace CyvaRen
                 val = "false";
             }
 
-            // An empty value is read as false, but any other text that is not true or false makes
-            // bool.Parse throw to the caller.
-            this.Checked = bool.Parse(val);
+            // An empty value is read as false; any other text that is not true or false becomes
+            // errmsg and leaves the box as it was.
+            bool isChecked;
+            if (!bool.TryParse(val, out isChecked))
+            {
+                errmsg = string.Format("The field '{0}' value '{1}' must be True or False", this.Name, val);
+                return false;
+            }
+            this.Checked = isChecked;
 
             return true;
         }

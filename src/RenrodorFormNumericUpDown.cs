@@ -34,25 +34,31 @@ namespace CyvaRen
                 return false;
             }
            
-            // A key absent from the settings is not an error: the box shows 0 and loading reports
-            // success.
+            // A key absent from the settings is not an error: the box shows 0, or Minimum where 0
+            // is below it, and loading reports success.
             if (!settings.SettingsDictionary.ContainsKey(key))
             {
-                Value = (decimal)0;
+                Value = Math.Max((decimal)0, Minimum);
                 return true;
             }
 
             var value = settings.SettingsDictionary[key];
 
-            // An empty stored value is treated as 0 so decimal.Parse does not throw on it.
+            // An empty stored value is treated as 0.
             if (string.IsNullOrEmpty(value))
             {
                 value = "0";
             }
     
-            // Non-numeric text throws a FormatException, and a value outside Minimum..Maximum
-            // makes the Value setter throw; neither becomes errmsg.
-            Value = (decimal.Parse(value));
+            // Non-numeric text, or a value outside Minimum..Maximum, becomes errmsg and leaves
+            // the box as it was.
+            decimal number;
+            if (!decimal.TryParse(value, out number) || number < Minimum || number > Maximum)
+            {
+                errmsg = string.Format("The field '{0}' value '{1}' must be a number from {2} to {3}", Name, value, Minimum, Maximum);
+                return false;
+            }
+            Value = number;
             return true;
 
         }

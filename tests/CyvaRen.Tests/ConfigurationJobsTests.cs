@@ -40,21 +40,41 @@ namespace CyvaRen.Tests
 		}
 
 		[Fact]
-		public void StartWarnsOfANonNumericPortOrExtensionAndFailsWithoutTheFile()
+		public void StartWarnsOfANonNumericPortOrExtensionOrOfAValueAFieldCannotTakeAndFailsWithoutTheFile()
 		{
 			using (ClientFolder folder = new ClientFolder())
 			{
 				folder.SetValue("MainExtension", "10a1");
 				folder.SetValue("ListenerPort", "97x");
+				folder.SetValue("TimeOut", "5 s");
+				folder.SetValue("ConsultRetrieveParkedCall", "yes");
 				Form1ApplicationLogic logic = Controls.Form1Logic();
 				RecordingNotification notification = new RecordingNotification();
 
 				logic.LoadFormDataSettings(folder.Load(), notification);
 				logic.ValidateFormDataSettings(notification);
 
-				Assert.Equal(new[] { "mainExtensionTextBox", "listenerPortTextBox" }, notification.Messages.Select(x => x.Split('\'')[1]));
+				// The time-out and the check box warn while loading and the fields after them still load.
+				Assert.Equal(new[] { "timeoutUpDown", "consultRetrieveParkCheckBox", "mainExtensionTextBox", "listenerPortTextBox" }, notification.Messages.Select(x => x.Split('\'')[1]));
 				File.Delete(Form1.ClientConfigurationFileName_);
 				Assert.Throws<FileNotFoundException>(() => new Settings(Form1.ClientConfigurationFileName_, new RenrodorSystemCommand()));
+			}
+		}
+
+		[Fact]
+		public void StartWithoutATimeOutShowsTheLowestTimeOutAndLoadsTheRest()
+		{
+			using (ClientFolder folder = new ClientFolder())
+			{
+				File.WriteAllText(Form1.ClientConfigurationFileName_, File.ReadAllText(Form1.ClientConfigurationFileName_).Replace("<add key=\"TimeOut\" value=\"5000\" />", string.Empty));
+				Form1ApplicationLogic logic = Controls.Form1Logic();
+				RecordingNotification notification = new RecordingNotification();
+
+				logic.LoadFormDataSettings(folder.Load(), notification);
+
+				Assert.Empty(notification.Messages);
+				Assert.Equal("1000", Controls.Find(logic.FormDataControls, "timeoutUpDown").Text);
+				Assert.Equal("1001", Controls.Find(logic.FormDataControls, "mainExtensionTextBox").Text);
 			}
 		}
 
