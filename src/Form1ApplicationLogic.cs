@@ -74,7 +74,7 @@ namespace CyvaRen
                 ButtonProperties.ButtonTypes type;
                 // An unknown or empty stored type falls back to line_appearance instead of
                 // failing, so a bad config entry still opens for editing.
-                if (!Enum.TryParse(buttoninfo._type, out type)) 
+                if (!Enum.TryParse(buttoninfo._type, out type) || !Enum.IsDefined(typeof(ButtonProperties.ButtonTypes), type))
                     type = ButtonProperties.ButtonTypes.line_appearance;
 
                 val = new ButtonProperties()
