@@ -154,15 +154,16 @@ namespace CyvaRen
                 throw new ArgumentNullException("IPAddress");
             }
 
-            var pingSender = new Ping();
-
-            // 32-byte payload for the echo request.
-            var buffer = new byte [32];
+            using (var pingSender = new Ping())
+            {
+                // 32-byte payload for the echo request.
+                var buffer = new byte [32];
          
-            // Milliseconds to wait for a reply before the status reports a timeout.
-            const int timeout = 2000;
-            var reply = pingSender.Send(ipAddress, timeout, buffer);
-            return reply.Status;
+                // Milliseconds to wait for a reply before the status reports a timeout.
+                const int timeout = 2000;
+                var reply = pingSender.Send(ipAddress, timeout, buffer);
+                return reply.Status;
+            }
         }
     }
 }
