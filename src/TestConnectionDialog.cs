@@ -89,11 +89,14 @@ namespace CyvaRen
                 // new instance.
                 dlg__ = new TestConnectionDialog();
                 // setup must run before ShowDialog. ShowDialog blocks until the dialog closes, and
-                // by then the connection and callbacks are needed.
-                dlg__.setup(connectionType, server, port);
-
-
-                dlg__.ShowDialog();
+                // by then the connection and callbacks are needed, so the dialog opens only when
+                // setup succeeded.
+                if (dlg__.setup(connectionType, server, port))
+                {
+                    dlg__.ShowDialog();
+                }
+                // A form shown modally is not disposed when it closes.
+                dlg__.Dispose();
 
             }
             catch (Exception e)
@@ -114,9 +117,11 @@ namespace CyvaRen
         // string [Input] connectionType - the configured connection type to open.
         // string [Input] server - server name or ipaddress
         // string [Input] port - connection port
+        // Returns:
+        // bool - true when the connection is set up, false after its error was shown
         //
         //-----------------------------------------------------------------------------
-        private void setup(string connectionType, string server, string port)
+        private bool setup(string connectionType, string server, string port)
         {
             try
             {
@@ -138,7 +143,7 @@ namespace CyvaRen
                                                            OnConnectSuccessEvent,
                                                            OnConnectFailedEvent,
                                                            OnDisconnectEvent);
-
+                return true;
             }
             catch (Exception e)
             {
@@ -147,6 +152,7 @@ namespace CyvaRen
 
                 MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
 
