@@ -8,8 +8,9 @@ using Xunit;
 namespace CyvaRen.Tests
 {
 	/// <summary>
-	/// Jobs J1, J2 and J5 to J8 through Settings, Form1ApplicationLogic and
-	/// ButtonPropertiesDialogApplicationLogic as Form1 joins them, on a copy of the shipped files.
+	/// Loading, saving and editing the client configuration and the phone buttons through Settings,
+	/// Form1ApplicationLogic and ButtonPropertiesDialogApplicationLogic as Form1 joins them, on a
+	/// copy of the shipped files.
 	/// </summary>
 	public class ConfigurationJobsTests
 	{

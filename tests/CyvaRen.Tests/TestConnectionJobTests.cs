@@ -14,8 +14,8 @@ using Xunit;
 namespace CyvaRen.Tests
 {
 	/// <summary>
-	/// Job J9 through TestConnectionDialogApplicationLogic as TestConnectionDialog joins it, against
-	/// the CTI server stand-in on a free loopback port.
+	/// Testing the connection through TestConnectionDialogApplicationLogic as TestConnectionDialog
+	/// joins it, against the CTI server stand-in on a free loopback port.
 	/// </summary>
 	public class TestConnectionJobTests
 	{
