@@ -393,8 +393,7 @@ namespace CyvaRen
                 btn._bridgeLine = true;
             }
 
-            RenrodorConfigButton.button_validation result = btn.validate();
-            switch (result)
+            switch (btn.validate())
             {
                 case RenrodorConfigButton.button_validation.EMPTY:
                     dialogInterface.SetStatusBarText("A required button attribute field is empty");

@@ -93,8 +93,7 @@ namespace CyvaRen
             ButtonProperties.ButtonTypes button_type;
             // Enum.TryParse is case sensitive here and also accepts numeric strings, so "0" or "1"
             // parse as a button type; a number that names no button type is invalid.
-            bool result = Enum.TryParse(this._type, out button_type);
-            if (!result || !Enum.IsDefined(typeof(ButtonProperties.ButtonTypes), button_type))
+            if (!Enum.TryParse(this._type, out button_type) || !Enum.IsDefined(typeof(ButtonProperties.ButtonTypes), button_type))
             {
                 return button_validation.INVALID;
             }

@@ -42,9 +42,7 @@ namespace CyvaRen
                 return true;
             }
 
-            string val = settings.SettingsDictionary[key];
-
-            this.Text = val;
+            this.Text = settings.SettingsDictionary[key];
             
             return true;
         }

@@ -40,10 +40,8 @@ namespace CyvaRen
                 return true;
             }
 
-            var value = settings.SettingsDictionary[key];
-    
             // The stored string is shown as is; no parsing or trimming.
-            Text = value;
+            Text = settings.SettingsDictionary[key];
             return true;
 
         }

@@ -113,13 +113,13 @@ namespace CyvaRen
                 {
                     // Keys are overwritten rather than added, so calling this twice does not throw
                     // on duplicates, and keys removed from the file stay in the dictionary.
-                    SettingsDictionary[key] = config__.AppSettings.Settings[key].Value.ToString();
+                    SettingsDictionary[key] = config__.AppSettings.Settings[key].Value;
 
                     // This key also sets the button file name, bypassing the existence check that
                     // UpdateButtonConfigFile makes.
                     if (key == "PhoneConfigFileLocation")
                     {
-                        this.ButtonConfigFileName = config__.AppSettings.Settings[key].Value.ToString();
+                        this.ButtonConfigFileName = config__.AppSettings.Settings[key].Value;
                     }
                 }
 

@@ -125,13 +125,11 @@ namespace CyvaRen
         {
             try
             {
-                string title = string.Format("Test Connection to {0}:{1} using {2}", server, port.ToString(), connectionType);
-
                 // The server and port are stored before the callbacks are registered, because
                 // OnConnectFailedEvent reads both fields to build its status bar message.
                 serverName__ = server;
                 port__ = port;
-                Text = title;
+                Text = string.Format("Test Connection to {0}:{1} using {2}", server, port, connectionType);
 
                 // CreateConnection runs before SetupConnectionConfiguration, so the connection for
                 // the chosen type exists before its server, port and callbacks are configured.
