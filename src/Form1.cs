@@ -522,10 +522,10 @@ namespace CyvaRen
 
                     // The lamp ID is left empty unless the button has a lamp. When it has one, the
                     // console button ID is used as the lamp ID, so that value is passed twice.
-                    string consoleButtonId = string.Empty;
+                    string lampId = string.Empty;
 					if (props.HasLamp)
 					{
-						consoleButtonId = props.ConsoleButtonId;
+						lampId = props.ConsoleButtonId;
 					}
 
                     // Argument order follows saveButtonSettings: lineId gets props.Line and
@@ -535,7 +535,7 @@ namespace CyvaRen
                         , props.Extension
 						, props.ConsoleButtonId
                         , props.Line
-                        , consoleButtonId
+                        , lampId
                         , props.BridgeLine
 						, props.ACDLine
                         , props.PrivateLine);
@@ -550,7 +550,7 @@ namespace CyvaRen
 			{
 
                 string sErrMsg = string.Format("{0} = {1}", ex.GetType().ToString(), ex.Message);
-                log.Error(string.Format("editButtonProperties: {0}", sErrMsg));
+                log.Error(string.Format("editButtonSettings: {0}", sErrMsg));
                 this.settingsError(sErrMsg);
 			}
 

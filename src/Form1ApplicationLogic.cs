@@ -132,71 +132,71 @@ namespace CyvaRen
                 throw new NullReferenceException("invalid form buttons list");
             }
 
-            string controlName = string.Empty;
+            string toolTipString = string.Empty;
             foreach (IRenrodorControlDataInterface dc in dataControls__)
             {
-                controlName = string.Empty;
+                toolTipString = string.Empty;
 
                 switch (dc.Name)
                 {
                     case "serverIPTextBox":
-                        controlName = "The CCS server or Load Balancer IP Address/Name";
+                        toolTipString = "The CCS server or Load Balancer IP Address/Name";
                         break;
 
                     case "serverPortComboBox":
-                        controlName = "The port to use to connect to Renrodor CTI Server Service";
+                        toolTipString = "The port to use to connect to Renrodor CTI Server Service";
                         break;
 
                     case "connectionTypeComboBox":
-                        controlName = "The type of connection to use to connect to Renrodor CTI Server Service";
+                        toolTipString = "The type of connection to use to connect to Renrodor CTI Server Service";
                         break;
 
                     case "mainExtensionTextBox":
-                        controlName = "The Primary extension or device id";
+                        toolTipString = "The Primary extension or device id";
                         break;
 
                     case "integrationComboBox":
-                        controlName = "The PBX integration";
+                        toolTipString = "The PBX integration";
                         break;
 
                     case "timeoutUpDown":
-                        controlName = "The time to wait in milliseconds for the response from the server";
+                        toolTipString = "The time to wait in milliseconds for the response from the server";
                         break;
 
                     case "phoneConfigurationTextBox":
-                        controlName = "The phone buttons configuration file name";
+                        toolTipString = "The phone buttons configuration file name";
                         break;
 
                     case "listenerPortTextBox":
-                        controlName = "The port to open to listen for clients connection";
+                        toolTipString = "The port to open to listen for clients connection";
                         break;
 
                     case "logPathTextBox":
-                        controlName = "The log directory name";
+                        toolTipString = "The log directory name";
                         break;
 
                     case "logNameTextBox":
-                        controlName = "The log file name";
+                        toolTipString = "The log file name";
                         break;
 
                     case "parkinglotURITextBox":
-                        controlName = "The CCS authentication server name";
+                        toolTipString = "The CCS authentication server name";
                         break;
 
                     case "parkinglotSiteNameTextBox":
-                        controlName = "The parkinglot site name";
+                        toolTipString = "The parkinglot site name";
                         break;
 
                     case "parkDateTimeFormatTextBox":
-                        controlName = "The date/time format to use to display when the call is parked";
+                        toolTipString = "The date/time format to use to display when the call is parked";
                         break;
 
                     case "retrieveParkExtensionTextBox":
-                        controlName = "The button extension to use to retrieve the parked call on idle call state";
+                        toolTipString = "The button extension to use to retrieve the parked call on idle call state";
                         break;
 
                     case "consultRetrieveParkCheckBox":
-                        controlName = "Consult prior to joining the caller with the parked call if checked";
+                        toolTipString = "Consult prior to joining the caller with the parked call if checked";
                         break;
 
                     default:
@@ -205,41 +205,41 @@ namespace CyvaRen
 
                 // An empty text means the name matched no case, so SetToolTip is skipped for that
                 // control.
-                if (!string.IsNullOrWhiteSpace(controlName))
+                if (!string.IsNullOrWhiteSpace(toolTipString))
                 {
-                    toolTip.SetToolTip(dc, controlName);
+                    toolTip.SetToolTip(dc, toolTipString);
                 }
             }
 
             foreach (IRenrodorControlInterface dc in formButtons__)
             {
-                controlName = string.Empty;
+                toolTipString = string.Empty;
 
                 switch (dc.Name)
                 {
                     case "clearButton":
-                        controlName = "Clear the selected button configuration";
+                        toolTipString = "Clear the selected button configuration";
                         break;
 
                     case "editButton":
-                        controlName = "Edit the selected button configuration";
+                        toolTipString = "Edit the selected button configuration";
                         break;
 
                     case "okButton":
-                        controlName = "Save the configuration and close application";
+                        toolTipString = "Save the configuration and close application";
                         break;
 
                     case "cancelButton":
-                        controlName = "Close the application without saving configuration";
+                        toolTipString = "Close the application without saving configuration";
                         break;
 
                     default:
                         break;
                 }
 
-                if (!string.IsNullOrWhiteSpace(controlName))
+                if (!string.IsNullOrWhiteSpace(toolTipString))
                 {
-                    toolTip.SetToolTip(dc, controlName);
+                    toolTip.SetToolTip(dc, toolTipString);
                 }
             }
 

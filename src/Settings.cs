@@ -80,7 +80,7 @@ namespace CyvaRen
                 throw new FileNotFoundException(string.Format("file '{0}' does not exist", fileName));
             }
             
-            log.Debug(string.Format("updateButtonConfigFile(filename='{0}')", fileName));
+            log.Debug(string.Format("UpdateButtonConfigFile(filename='{0}')", fileName));
 
             this.ButtonConfigFileName = fileName;
         }

@@ -60,9 +60,7 @@ namespace CyvaRen
 			{
 				sessionId__ = response.SessionID;
 				sessionDuration__ = response.ActualSessionDuration;
-				// The log label names the negative handler although this is the positive path;
-				// search logs for that text when tracing a successful start.
-				log.Debug($"handleStartApplicationNegResponse: session='{sessionId__}' duration={sessionDuration__.ToString()} waitForResponse='{waitForResponseForType__}'");
+				log.Debug($"handleStartApplicationPosResponse: session='{sessionId__}' duration={sessionDuration__.ToString()} waitForResponse='{waitForResponseForType__}'");
 				dialog__.OnSessionState(@"Started", waitForResponseForType__);
 				dialog__.SetStatusBarText($"Session established session id = {sessionId__} duration = {sessionDuration__.ToString()}");
 				// stop response timer and setup the reset session timer message
@@ -97,7 +95,7 @@ namespace CyvaRen
 				{
 					errorMessage = $"ErrorCode = {definedError}";
 				}
-				log.Error($"handleStartApplicationNegResponse: waitFoResponse='{waitForResponseForType__}' {errorMessage}");
+				log.Error($"handleStartApplicationNegResponse: waitForResponse='{waitForResponseForType__}' {errorMessage}");
 				dialog__.OnSessionState(@"Failed", waitForResponseForType__);
 				// stop response timer 
 				if (waitForResponseForType__ == @"StartApplicationSession")
